@@ -1,0 +1,20 @@
+using UnityEngine;
+using Xunit;
+
+namespace GalvoVex.Tests
+{
+	public class UtilsTests
+	{
+		[Fact]
+		public void FindsObjectsByExactName ()
+		{
+			var first = new GameObject ("Crate");
+			var second = new GameObject ("Crate");
+			new GameObject ("crate");
+			new GameObject ("Crate ");
+
+			Assert.Equal (new[] { first, second }, Utils.FindGameObjectsWithName ("Crate"));
+			Assert.Empty (Utils.FindGameObjectsWithName ("Barrel"));
+		}
+	}
+}
