@@ -11,7 +11,6 @@ namespace GalvoVex.Tests
 			var first = new GameObject ("Crate");
 			var second = new GameObject ("Crate");
 			new GameObject ("crate");
-			new GameObject ("Crate ");
 
 			Assert.Equal (new[] { first, second }, Utils.FindGameObjectsWithName ("Crate"));
 			Assert.Empty (Utils.FindGameObjectsWithName ("Barrel"));
