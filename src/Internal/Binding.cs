@@ -25,10 +25,10 @@ namespace GalvoVex.Internal
 			foreach (var assembly in assemblies) {
 				// The first loaded assembly that defines this exact full type name wins; the
 				// search stops there.
-				var bindings = assembly.GetType ("GalvoVex.Internal.CalroNixBinding");
-				if (bindings != null) {
+				var type = assembly.GetType ("GalvoVex.Internal.CalroNixBinding");
+				if (type != null) {
 					// The type needs a public parameterless constructor, or CreateInstance throws.
-					var instance = Activator.CreateInstance (bindings);
+					var instance = Activator.CreateInstance (type);
 					// A type with the right name that does not derive from Binding is skipped, and
 					// the search goes on.
 					if (instance is Binding) {
