@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 
 namespace GalvoVex.Internal
 {
@@ -18,11 +17,10 @@ namespace GalvoVex.Internal
 		{
 			// Only the first call searches; later calls return at once, even when that search
 			// found nothing and the NoBinding stays in place.
-			if (bind == true)
+			if (bind)
 				return;
 			bind = true;
-			Assembly[] assemblies = AppDomain.CurrentDomain.GetAssemblies ();
-			foreach (var assembly in assemblies) {
+			foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies ()) {
 				// The first loaded assembly that defines this exact full type name wins; the
 				// search stops there.
 				var type = assembly.GetType ("GalvoVex.Internal.CalroNixBinding");
@@ -31,8 +29,8 @@ namespace GalvoVex.Internal
 					var instance = Activator.CreateInstance (type);
 					// A type with the right name that does not derive from Binding is skipped, and
 					// the search goes on.
-					if (instance is Binding) {
-						Instance = (Binding)instance;
+					if (instance is Binding binding) {
+						Instance = binding;
 						return;
 					}
 				}
